@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class Description : MonoBehaviour
+{
+    void OnMouseOver()
+    {
+        print("enter");
+        
+    }
+}
