@@ -10,7 +10,7 @@ public class PlayerMouve : MonoBehaviour
         float y = Input.GetAxis("Vertical");
         Vector3 direction = new Vector3(x, 0.0f, y);
         direction.Normalize();
-        transform.Translate(direction * speed * Time.deltaTime);
+        transform.Translate(direction * speed * Time.deltaTime, Space.World);
         if (direction != Vector3.zero)
         {
             transform.forward = direction;

@@ -12,7 +12,7 @@ public class loadScene : MonoBehaviour
     }
     public void Quitter()
     {
-
+        Application.Quit();
     }
 
 
