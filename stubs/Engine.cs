@@ -51,7 +51,7 @@ namespace UnityEngine
             Input.NextFrame();
             foreach (MonoBehaviour script in Scripts())
             {
-                if (!script.Started && Runs(script))
+                if (!script.Started && script.isActiveAndEnabled)
                 {
                     script.Started = true;
                     script.Call("Start");
@@ -118,13 +118,11 @@ namespace UnityEngine
 
         static List<MonoBehaviour> Scripts() => Objects.SelectMany(o => o.Scripts).ToList();
 
-        static bool Runs(MonoBehaviour script) => script.enabled && script.gameObject.activeInHierarchy;
-
         static void Send(string message)
         {
             foreach (MonoBehaviour script in Scripts())
             {
-                if (script.Started && Runs(script))
+                if (script.Started && script.isActiveAndEnabled)
                 {
                     script.Call(message);
                 }

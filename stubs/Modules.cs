@@ -77,7 +77,7 @@ namespace UnityEngine.UI
 
         public void OnPointerClick(PointerEventData eventData)
         {
-            if (enabled && gameObject.activeInHierarchy)
+            if (isActiveAndEnabled)
             {
                 onClick.Invoke();
             }
