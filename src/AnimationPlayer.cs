@@ -41,7 +41,7 @@ public class AnimationPlayer : MonoBehaviour
         if (Target.tag == "Statue" && fin != null)
         {
 
-            if (Input.GetKeyDown(KeyCode.E))
+            if (Input.GetKeyDown(KeyCode.E) && fin.fin)
                 {   
                     Anima.SetBool("PullUp", true);
                     PlayerManager.SetActive(true);

@@ -27,7 +27,7 @@ public class CameraB : MonoBehaviour
         {
             CameraState = false;
         }
-        else
+        else if (CameraPlayer.activeInHierarchy)
         {
             CameraState = true;
         }

@@ -32,7 +32,7 @@ public class CleEsclave : MonoBehaviour
             DialogueA.SetActive(true);
             DialogueS.SetActive(false);
         }
-        if (Target.tag == "SoldatUG")
+        else if (Target.tag == "SoldatUG")
         {
             DialogueS.SetActive(true);
         }

@@ -51,8 +51,11 @@ public class EpeeSoldat : MonoBehaviour
     IEnumerator Sword()
     {
         yield return new WaitForSeconds(2.1f);
-        EpeeAnim.SetActive(false);
-        EpeeFinal.SetActive(true);
+        if (EpeeAnim.activeInHierarchy)
+        {
+            EpeeAnim.SetActive(false);
+            EpeeFinal.SetActive(true);
+        }
     }
     void OnTriggerEnter(Collider Target)
     {

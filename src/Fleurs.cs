@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Carries one flower at a time to the forge. MainLibre means the hand is free; it is set true only
-/// at the forge and forced false while any carried flower object is active.
+/// Carries one flower at a time to the forge. MainLibre means the hand is free; it is true unless a
+/// carried flower object is active.
 /// </summary>
 public class Fleurs : MonoBehaviour
 {
@@ -24,7 +24,7 @@ public class Fleurs : MonoBehaviour
     public GameObject UIR;
     public GameObject UIJ;
     public GameObject MainPrise;
-    bool MainLibre;
+    bool MainLibre = true;
     bool Poser;
     /// <summary>
     /// Once called, the forge accepts carried flowers; Poser is never cleared.
@@ -43,8 +43,7 @@ public class Fleurs : MonoBehaviour
     }
     void OnTriggerEnter(Collider Target)
     {
-        // Entering the forge moves every carried flower onto it, but the hand frees only if E went
-        // down in that same frame.
+        // Entering the forge moves every carried flower onto it; the next Update frees the hand.
         if (Target.tag == "Forge")
         {
             if (Poser == true)
@@ -145,6 +144,7 @@ public class Fleurs : MonoBehaviour
     /// </summary>
     void Update()
     {
+        MainLibre = true;
         if (Vert.activeInHierarchy == true)
         {
             MainLibre = false;

@@ -25,20 +25,12 @@ public class MarquePage : MonoBehaviour
             THT.SetActive(true);
             Cla.SetActive(false);
         }
-        else
-        {
-            Cla.SetActive(true);
-        }
-        if (Couverture >= 88)
+        else if (Couverture >= 88)
         {
             EPI.SetActive(true);
             Cla.SetActive(false);
         }
-        else
-        {
-            Cla.SetActive(true);
-        }
-        if (Couverture <= 7)
+        else if (Couverture <= 7)
         {
             LGB.SetActive(true);
             Cla.SetActive(false);

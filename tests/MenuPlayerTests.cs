@@ -34,8 +34,8 @@ public class MenuPlayerTests : SceneTest
 
     [Theory]
     [InlineData(5, "LGB", false)]
-    [InlineData(8, "THT", true)]
-    [InlineData(90, "EPI", true)]
+    [InlineData(8, "THT", false)]
+    [InlineData(90, "EPI", false)]
     [InlineData(20, "Sol", false)]
     [InlineData(30, "Soe", false)]
     [InlineData(40, "For", false)]
@@ -131,6 +131,7 @@ public class MenuPlayerTests : SceneTest
         AnimationPlayer player = Build<AnimationPlayer>();
         Animator animator = player.gameObject.AddComponent<Animator>();
         player.fin = Build<EpeeSoldat>();
+        player.fin.fin = true;
         GameObject statue = Touch(player, "Statue");
 
         Input.Press(KeyCode.E);

@@ -37,6 +37,7 @@ public class RuleTests : SceneTest
         AnimationPlayer player = Build<AnimationPlayer>();
         Animator animator = player.gameObject.AddComponent<Animator>();
         EpeeSoldat sword = Build<EpeeSoldat>();
+        player.fin = sword;
         Soldat soldier = Build<Soldat>("Epee1");
         Touch(player, "Statue");
         Touch(sword, "Statue");
@@ -50,21 +51,13 @@ public class RuleTests : SceneTest
     }
 
     [Fact]
-    public void FlowerStaysInHandBeforeForgeOrWithoutE()
+    public void FlowerStaysInHandBeforeForge()
     {
         Fleurs before = Build<Fleurs>("Vert");
-        Fleurs withoutE = Build<Fleurs>("Vert");
-        withoutE.forge();
         Touch(before, "Forge");
-        Touch(withoutE, "Forge");
 
         Frames();
         Shown(true, before.Vert);
-        Shown(false, before.ForgeVert, withoutE.Vert);
-        Shown(true, withoutE.ForgeVert);
-        Touch(withoutE, "FleurBleu");
-        Frames();
-        Shown(true, withoutE.MainPrise, withoutE.FleurBleu);
-        Shown(false, withoutE.Bleu);
+        Shown(false, before.ForgeVert);
     }
 }

@@ -49,20 +49,23 @@ public class SoeurTests : SceneTest
     [Fact]
     public void CarriedFlowerGoesOnTheForgeAndAFreeHandTakesTheNext()
     {
-        Fleurs hand = Build<Fleurs>("Vert");
+        Fleurs hand = Build<Fleurs>();
         hand.forge();
         Frames();
         Shown(false, hand.Tige);
 
+        GameObject green = Touch(hand, "FleurVert");
+        Frames();
+        Shown(true, hand.Vert);
+        Shown(false, hand.FleurVert, hand.MainPrise);
+        Leave(green);
         GameObject blue = Touch(hand, "FleurBleu");
         Frames();
         Shown(true, hand.MainPrise, hand.FleurBleu);
         Shown(false, hand.Bleu);
         Leave(blue);
-        Input.Press(KeyCode.E);
         GameObject forge = Touch(hand, "Forge");
         Frames();
-        Input.Release(KeyCode.E);
         Shown(false, hand.Vert);
         Shown(true, hand.ForgeVert);
         Leave(forge);

@@ -22,13 +22,12 @@ public class SoldatEsclaveTests : SceneTest
         Shown(false, sword.EpeeFinal);
         Wait(0.5f);
         Shown(true, sword.EpeeFinal);
-        // Every frame of the animation started a 2.1 s timer that shows the final sword again.
-        Wait(2.2f);
         Leave(statue);
         Touch(sword, "Epee");
         Frames();
-        Shown(false, sword.EpeeFinal);
         Shown(true, sword.EpeeUI, sword.Brique);
+        Wait(2.2f);
+        Shown(false, sword.EpeeFinal);
     }
 
     [Fact]
@@ -114,7 +113,8 @@ public class SoldatEsclaveTests : SceneTest
         Leave(cle);
         soldier.transform.position = key.transform.position;
         Frames();
-        Shown(true, key.DialogueA, key.DialogueS);
+        Shown(true, key.DialogueA);
+        Shown(false, key.DialogueS);
     }
 
     [Fact]
