@@ -43,7 +43,7 @@ public class Fleurs : MonoBehaviour
     }
     void OnTriggerEnter(Collider Target)
     {
-        // Entering the forge moves every carried flower onto it; the next Update frees the hand.
+        // Entering the forge moves every carried flower onto it; Update then frees the hand, E or not.
         if (Target.tag == "Forge")
         {
             if (Poser == true)
